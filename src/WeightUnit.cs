@@ -1,0 +1,7 @@
+public enum WeightUnit
+{
+    /// <summary>
+    /// Kg is zero, so an unset WeightUnit reads as kilograms.
+    /// </summary>
+    Kg, Gr
+}
