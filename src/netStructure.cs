@@ -13,7 +13,7 @@ namespace Selvaren.Model
             // them by position; reordering these appends breaks the format.
             StringBuilder SBCommand = new StringBuilder();
             // The command code is sent as a single character, not its number.
-            SBCommand.AppendFormat("[{0}]", (char)NetCommand.netGetSystemSetting);
+            SBCommand.AppendFormat("[{0}]", (char)Global.NetCommands.Net_Cmd_System_Setting);
             SBCommand.AppendFormat("[{0}]", GorfehName);
             SBCommand.AppendFormat("[{0}]", WorkstationNumber.ToString());
             // Booleans print as "True" or "False", as in the sample above.
