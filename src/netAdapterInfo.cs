@@ -26,16 +26,15 @@ namespace Selvaren.Model
                 if (adapter.NetworkInterfaceType == NetworkInterfaceType.Ethernet ||
                     adapter.NetworkInterfaceType == NetworkInterfaceType.Wireless80211)
                 {
-                    // One object is created per adapter. If the adapter has several IPv4
-                    // addresses, the same object is added again and overwritten each time, so
-                    // every entry for that adapter ends up holding its last address.
-                    netAdapterInfo c = new netAdapterInfo();
                     IPInterfaceProperties adapterProperties = adapter.GetIPProperties();
                     foreach (UnicastIPAddressInformation ip in adapterProperties.UnicastAddresses)
                     {
                         // Addresses with no mask, and all IPv6 addresses, are skipped.
                         if (ip.IPv4Mask != null && ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
+                            // One object per IPv4 address, so an adapter with several addresses
+                            // gives one entry for each.
+                            netAdapterInfo c = new netAdapterInfo();
                             c.IP = ip.Address.ToString();
                             // Only the first gateway is kept; the value is null when there is
                             // none.
