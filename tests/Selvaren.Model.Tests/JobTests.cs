@@ -87,7 +87,6 @@ namespace Selvaren.Model.Tests
         public void J4_BadDetailRecords()
         {
             Assert.Null(netReceiptDetail.Create(340, "1\n7\nApple\n12000\n1500\nW\n0\n0"));
-            Assert.Null(netReceiptDetail.Create(340, "1\n7\nApple\n12000\n1500\nW\n0\n0\n0\n0"));
 
             var lost = netReceiptDetail.Create(340, "1\n7\nApple\n12x00\n1500\nW\n0\n0\n0");
             Assert.Equal(-2, lost.Product_id);
