@@ -61,14 +61,18 @@ namespace Selvaren.Model.Tests
             Assert.EndsWith(",بازگشت این فاکتور از فروش", header.GetWithComma());
         }
 
-        [Theory]
-        [InlineData("H\nali\n12\n340\n1402/13/40,09:05\nFruit\n2\n0\n48000\n1500\n2\n0\n0\n2\n339\n0")] // no such Persian date
-        [InlineData("H\nali\n12\n340\n1402/3/7,09:05\nFruit\n2\n0\n48000\n1500\n2\n0\n0\n2\n339")] // 15 lines
-        public void J3_BadHeaderRecordGivesFalseAndMinusOne(string record)
+        [Fact]
+        public void J3_BadHeaderRecordGivesFalseAndMinusOne()
         {
-            var header = new netReceiptHeader();
-            Assert.False(netReceiptHeader.Parse(ref header, record, out int last));
-            Assert.Equal(-1, last);
+            AssertRejected(HeaderRecord.Replace("1402/3/7,", "1402/13/40,")); // no such Persian date
+            AssertRejected(HeaderRecord.Substring(0, HeaderRecord.LastIndexOf('\n'))); // 15 lines
+
+            static void AssertRejected(string record)
+            {
+                var header = new netReceiptHeader();
+                Assert.False(netReceiptHeader.Parse(ref header, record, out int last));
+                Assert.Equal(-1, last);
+            }
         }
 
         [Fact]
