@@ -51,18 +51,15 @@ namespace Selvaren.Model
             comma.Append(Total_price.ToString("#,0"));
             comma.Append(',');
 
-            // A zero discount writes two fields; a non-zero one writes "yes,N," twice plus extra
-            // commas, so rows with discounts have more columns than the header lists.
+            // The discount and the tax write two fields each, as the header lists them.
             if (Discount == 0)
             {
                 comma.Append("0,0,");
             }
             else
             {
-                comma.Append("yes," + Discount.ToString("#,0") + ",");
-                comma.Append(',');
-                comma.Append("yes," + Total_discount.ToString("#,0") + ",");
-                comma.Append(',');
+                comma.Append(Discount.ToString("#,0") + ",");
+                comma.Append(Total_discount.ToString("#,0") + ",");
             }
             // Unit holds the character code of the unit letter, so casting back to char restores
             // the letter.
@@ -74,10 +71,8 @@ namespace Selvaren.Model
             }
             else
             {
-                comma.Append("yes," + PluTax.ToString("#,0") + ",");
-                comma.Append(',');
-                comma.Append("yes," + Total_detail_tax.ToString("#,0") + ",");
-                comma.Append(',');
+                comma.Append(PluTax.ToString("#,0") + ",");
+                comma.Append(Total_detail_tax.ToString("#,0") + ",");
             }
             return comma.ToString();
         }

@@ -85,6 +85,9 @@ namespace Selvaren.Model.Tests
             // Counted: 15000 x 2.
             Assert.Equal("2,340,Bread,9,2,15٬000,30٬000,0,0,Q,0,0,",
                 netReceiptDetail.Create(340, "2\n9\nBread\n15000\n2\nQ\n0\n0\n0").GetWithComma());
+            // A discount (500 a piece, 1500 in all) and a tax (9, 540 in all) fill their two columns each.
+            Assert.Equal("3,340,Milk,5,3,20٬000,60٬000,500,1٬500,Q,9,540,",
+                netReceiptDetail.Create(340, "3\n5\nMilk\n20000\n3\nQ\n500\n9\n540").GetWithComma());
         }
 
         [Fact]
