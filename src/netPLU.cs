@@ -38,7 +38,7 @@ namespace Selvaren.Model
             // Names of 30 characters or more are cut to their first 29, so a stored name is never
             // longer than 29. For example, a 35-character name keeps 29 and a 29-character name is
             // kept whole. A null value throws here, because Length is read before any check.
-            set { if (value.Length >= 30) _name = value.Substring(0, 29); else _name = value; }
+            set { if (value.Length >= Global.MAX_NAME_LENGTH) _name = value.Substring(0, Global.MAX_NAME_LENGTH - 1); else _name = value; }
         }
         /// <summary>
         /// POS对应的键盘热键
@@ -193,12 +193,12 @@ namespace Selvaren.Model
             // that change the returned entry do not affect earlier or later results.
             _empty = new netPLU
             {
-                attrib = 0x45,
+                attrib = ConstDefines.Attib.Empty,
                 barcode = string.Empty,
                 name = string.Empty,
                 plu_index = 0,
                 price = 0,
-                unit = 0x20,
+                unit = ConstDefines.Unit.None,
                 change_price = false,
                 discount = 0,
                 tax = 0,
@@ -219,12 +219,12 @@ namespace Selvaren.Model
             // would place it.
             return new netPLU
             {
-                attrib = 0x42,
+                attrib = ConstDefines.Attib.Blank,
                 barcode = string.Empty,
                 name = string.Empty,
                 plu_index = hot_key,
                 price = 0,
-                unit = 0x41,
+                unit = ConstDefines.Unit.Auto,
                 change_price = false,
                 discount = 0,
                 tax = 0,

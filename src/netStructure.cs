@@ -45,9 +45,9 @@ namespace Selvaren.Model
             {
                 // Names of 30 or more characters are cut to their first 29, so a stored name is
                 // never longer than 29. Setting null throws here.
-                if (value.Length >= 30)
+                if (value.Length >= Global.MAX_NAME_LENGTH)
                 {
-                    _UserName = value.Substring(0, 29);
+                    _UserName = value.Substring(0, Global.MAX_NAME_LENGTH - 1);
                     return;
                 }
                 _UserName = value;
