@@ -20,7 +20,7 @@ namespace Selvaren.Model
         private byte _unit;
         private byte _attrib;
         private byte _tax;
-        private bool _screen_price;
+        private bool _change_price;
         private int _total_price;
         private int _total_quantity;
         private int _total_discount;
@@ -121,8 +121,8 @@ namespace Selvaren.Model
         /// </summary>
         public bool change_price
         {
-            get { return _screen_price; }
-            set { _screen_price = value; }
+            get { return _change_price; }
+            set { _change_price = value; }
         }
         /// <summary>
         /// POS销售金额
