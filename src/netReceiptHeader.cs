@@ -92,7 +92,7 @@ namespace Selvaren.Model
             comma.Append(Total_tax.ToString());
             comma.Append(',');
             // Only type 0 is shown as a sale; every other value is labelled as a return.
-            comma.Append(Invoice_type == 0 ? "خرید و فروش" : "بازگشت این فاکتور از فروش");
+            comma.Append(Invoice_type == ConstDefines.InvoiceType.Sale ? "خرید و فروش" : "بازگشت این فاکتور از فروش");
             return comma.ToString();
         }
 
