@@ -33,26 +33,26 @@ namespace Selvaren.Model
             /// <summary>
             /// Rial is 4 and Toman is 3; the values are not ordered by the size of the unit.
             /// </summary>
-            public const byte Rial = (byte)4;
-            public const byte Toman = (byte)3;
+            public const byte Rial = 4;
+            public const byte Toman = 3;
         }
 
         public static class FontSize
         {
-            public const byte Large = (byte)1;
-            public const byte Normal = (byte)0;
+            public const byte Large = 1;
+            public const byte Normal = 0;
         }
 
         public static class InvoiceType
         {
-            public const byte Sale = (byte)0;
-            public const byte Reject = (byte)1;
+            public const byte Sale = 0;
+            public const byte Reject = 1;
         }
 
         public static class ResetInvoiceNumber
         {
-            public const byte Manual = (byte)0;
-            public const byte Auto = (byte)1;
+            public const byte Manual = 0;
+            public const byte Auto = 1;
         }
 
         /// <summary>

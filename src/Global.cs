@@ -62,7 +62,7 @@ namespace Selvaren.Model
             /// <summary>
             /// 0x44 is 68, the same byte as ASCII 'D'.
             /// </summary>
-            public const byte Net_Cmd_Software_Version = (byte)0x44;    //68
+            public const byte Net_Cmd_Software_Version = 0x44;    //68
             public const byte Net_Cmd_Daily_Report_Total = 67;
             public const byte Net_Cmd_Daily_Report_Start = 65;
             public const byte Net_Cmd_Daily_Report_Next = 69;
