@@ -108,9 +108,7 @@ namespace Selvaren.Model
         {
             get
             {
-                Assembly objAssembly = Assembly.GetExecutingAssembly();
-                AssemblyName _AssemblyName = objAssembly.GetName();
-                return _AssemblyName.Name;
+                return Assembly.GetExecutingAssembly().GetName().Name;
             }
         }
 
@@ -118,9 +116,7 @@ namespace Selvaren.Model
         {
             get
             {
-                Assembly objAssembly = Assembly.GetExecutingAssembly();
-                AssemblyName _AssemblyName = objAssembly.GetName();
-                return _AssemblyName.Version.ToString();
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
         }
 
