@@ -20,18 +20,18 @@ namespace Selvaren.Model
             // An empty table returns null, not an empty list, so callers must check for null.
             if (this.Rows.Count == 0) return null;
 
-            List<netUser> ARR = new List<netUser>();
-            foreach (DataRow DR in Rows)
+            List<netUser> users = new List<netUser>();
+            foreach (DataRow row in Rows)
             {
-                netUser NUser = new netUser()
+                netUser user = new netUser()
                 {
-                    UserName = DR["UserName"].ToString(),
-                    Password = DR["Password"].ToString(),
-                    Role = Convert.ToByte(DR["Role"])
+                    UserName = row["UserName"].ToString(),
+                    Password = row["Password"].ToString(),
+                    Role = Convert.ToByte(row["Role"])
                 };
-                ARR.Add(NUser);
+                users.Add(user);
             }
-            return ARR;
+            return users;
         }
     }
 }
