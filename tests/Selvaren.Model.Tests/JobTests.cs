@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Selvaren.Model.Tests
 {
-    // One test a job of ../shared/JOBS.md (J1-J8), then the rules and error paths they rest on.
+    // One test a job, then the rules and error paths they rest on.
     public class JobTests
     {
         const string HeaderRecord = "H\nali\n12\n340\n1402/3/7,09:05\nFruit\n2\n0\n48000\n1500\n2\n0\n0\n2\n339\n0";
@@ -20,7 +20,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J1_SystemSettingCommand()
+        public void SystemSettingCommand()
         {
             var setting = new netSystemSetting
             {
@@ -31,7 +31,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J2_PrinterSettingCommand()
+        public void PrinterSettingCommand()
         {
             var setting = new netPrinterSetting
             {
@@ -42,7 +42,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J3_ReceiptHeaderAsCsv()
+        public void ReceiptHeaderAsCsv()
         {
             var header = new netReceiptHeader();
             Assert.True(netReceiptHeader.Parse(ref header, HeaderRecord, out int last));
@@ -53,7 +53,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J3_InvoiceTypeDigitOtherThanZeroIsAReturn()
+        public void InvoiceTypeDigitOtherThanZeroIsAReturn()
         {
             var header = new netReceiptHeader();
             Assert.True(netReceiptHeader.Parse(ref header, HeaderRecord.Substring(0, HeaderRecord.Length - 1) + "1", out _));
@@ -62,7 +62,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J3_BadHeaderRecordGivesFalseAndMinusOne()
+        public void BadHeaderRecordGivesFalseAndMinusOne()
         {
             AssertRejected(HeaderRecord.Replace("1402/3/7,", "1402/13/40,")); // no such Persian date
             AssertRejected(HeaderRecord.Substring(0, HeaderRecord.LastIndexOf('\n'))); // 15 lines
@@ -76,7 +76,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J4_ReceiptDetailAsCsv()
+        public void ReceiptDetailAsCsv()
         {
             Assert.StartsWith("serial_no,receipt_no,name,product_id,", netReceiptDetail.GetHeaderComma());
             // Weighed in grams: 12000 x 1500 g / 1000.
@@ -91,7 +91,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J4_BadDetailRecords()
+        public void BadDetailRecords()
         {
             Assert.Null(netReceiptDetail.Create(340, "1\n7\nApple\n12000\n1500\nW\n0\n0"));
 
@@ -101,7 +101,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J5_ProductEntries()
+        public void ProductEntries()
         {
             var plu = new netPLU { name = new string('x', 35), memory = 5 };
             Assert.Equal(29, plu.name.Length);
@@ -121,7 +121,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J6_UserListFromTable()
+        public void UserListFromTable()
         {
             var table = new tblUser();
             Assert.Null(table.GetList());
@@ -134,7 +134,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J7_OneEntryPerIPv4AddressOfEachEthernetOrWifiAdapter()
+        public void OneEntryPerIPv4AddressOfEachEthernetOrWifiAdapter()
         {
             var expected = NetworkInterface.GetAllNetworkInterfaces()
                 .Where(a => a.NetworkInterfaceType == NetworkInterfaceType.Ethernet || a.NetworkInterfaceType == NetworkInterfaceType.Wireless80211)
@@ -147,7 +147,7 @@ namespace Selvaren.Model.Tests
         }
 
         [Fact]
-        public void J8_LibraryNameAndVersion()
+        public void LibraryNameAndVersion()
         {
             Assert.Equal("Selvaren.Model", Global.DllName);
             Assert.Equal("1.0.0.0", Global.DllVersion);
